@@ -1,0 +1,18 @@
+using System.Runtime.CompilerServices;
+
+namespace CylaRex
+{
+	public partial class Resource
+	{
+		public partial class Color
+		{
+			static Color()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			private Color()
+			{
+			}
+		}
+	}
+}
