@@ -1,9 +1,7 @@
 using Android.Webkit;
 using Android.Widget;
 using CylaRex;
-using CylaRex.Controls;
 using CylaRex.Platforms;
-using Microsoft.Maui.Controls.Handlers;
 using Microsoft.Maui.Handlers;
 using Microsoft.Maui.Platform;
 
